@@ -134,14 +134,7 @@ namespace PortalService
         {
             foreach (string[] pair in attributes ?? new string[0][])
             {
-                if (pair[0] == "name")
-                {
-                    stored.Name = pair[1];
-                }
-                else
-                {
-                    stored.Attributes[pair[0]] = pair[1];
-                }
+                stored.Attributes[pair[0]] = pair[1];
             }
         }
 
