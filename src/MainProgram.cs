@@ -206,10 +206,10 @@ namespace ImportPortalActions
                         throw new Exception("The Excel sheet has no rows.");
                     }
 
-                    XmlNodeList identifierRowColumns = workSheetRows[0].SelectNodes("*[local-name()='Cell']/*[local-name()='Data']");
+                    List<string> identifierRowColumns = rowCellValues(workSheetRows[0]);
                     for (int i = 0; i < identifierRowColumns.Count; i++)
                     {
-                        string attributeColumnValue = identifierRowColumns[i].InnerText;
+                        string attributeColumnValue = identifierRowColumns[i];
                         if (attributeColumnValue == "")
                         {
                             break;
@@ -232,9 +232,9 @@ namespace ImportPortalActions
                     throw new Exception("CSV file doesn't contain any rows.");
                   }
 
-                  // Empty header fields are removed by RemoveEmptyEntries, while data rows below
-                  // are split with None.
-                  string[] attributeColumns = rows[0].Split(columnSeparator, StringSplitOptions.RemoveEmptyEntries);
+                  // The header is split like the data rows below, so an empty header field ends
+                  // the columns instead of shifting the later ones.
+                  string[] attributeColumns = rows[0].Split(columnSeparator, StringSplitOptions.None);
                 
                   foreach (string attributeColumn in attributeColumns)
                   {
@@ -252,10 +252,9 @@ namespace ImportPortalActions
                     // data rows from 1.
                     for (int i = 1; i < workSheetRows.Count; i++)
                     {
-                        // Only cells with a Data child are selected. A cell without one does not
-                        // count, so values are paired with headers by their position among Data
-                        // cells.
-                        XmlNodeList valueRowColumns = workSheetRows[i].SelectNodes("*[local-name()='Cell']/*[local-name()='Data']");
+                        // Values are paired with headers by their column, so a cell left out
+                        // or without Data in the middle of a row reads as "".
+                        List<string> valueRowColumns = rowCellValues(workSheetRows[i]);
                         Dictionary<string, string> attributeValues = new Dictionary<string, string>();
                         for (int j = 0; j < identifierAttributes.Count; j++)
                         {
@@ -269,7 +268,7 @@ namespace ImportPortalActions
                             }
                             else
                             {
-                                actionAttributeValue = valueRowColumns[j].InnerText;
+                                actionAttributeValue = valueRowColumns[j];
                             }
                             attributeValues.Add(identifierAttributes[j], actionAttributeValue);
 
@@ -308,7 +307,12 @@ namespace ImportPortalActions
             catch (Exception e)
             {
                 // Any exception, including one re-thrown for a row, ends processing of all later
-                // rows and is only logged here.
+                // rows and is only logged here, or shown on the console before the log is open.
+                if (logWriter == null)
+                {
+                    Console.WriteLine("Error message: " + e.Message);
+                    Environment.Exit(-1);
+                }
                 logWriter.WriteLine(DateTime.Now.ToString() + " Error message: " + e.Message + "\r\n\r\nStack trace:" + e.StackTrace);
 
             }
@@ -317,6 +321,26 @@ namespace ImportPortalActions
 
             // The exit code is 0 even when an error was logged above.
             Environment.Exit(0);
+        }
+
+        /// <summary>
+        /// Returns the cell values of an Excel XML row by column. The format leaves empty cells
+        /// out and gives the next cell its 1-based column in ss:Index, so the gaps become "".
+        /// </summary>
+        private static List<string> rowCellValues(XmlNode row)
+        {
+            List<string> values = new List<string>();
+            foreach (XmlNode cell in row.SelectNodes("*[local-name()='Cell']"))
+            {
+                XmlNode index = cell.SelectSingleNode("@*[local-name()='Index']");
+                while (index != null && values.Count < int.Parse(index.Value) - 1)
+                {
+                    values.Add("");
+                }
+                XmlNode data = cell.SelectSingleNode("*[local-name()='Data']");
+                values.Add(data == null ? "" : data.InnerText);
+            }
+            return values;
         }
 
         /// <summary>
@@ -451,8 +475,10 @@ namespace ImportPortalActions
                 try
                 {
                   client.SetAttributes(sessionId, actionObjId, actionAttributeValues, setAttributeOptions);
-                  // The log line reads the "name" key, so updates also need a "name" column.
-                  logWriter.WriteLine(DateTime.Now.ToString() + " Updated object " + actionObjId + " (" + attributeValues["name"] + ")");
+                  // A sheet without a "name" column logs an empty name.
+                  string name;
+                  attributeValues.TryGetValue("name", out name);
+                  logWriter.WriteLine(DateTime.Now.ToString() + " Updated object " + actionObjId + " (" + name + ")");
                 }
                 catch (Exception e)
                 {

@@ -56,19 +56,25 @@ namespace ImportPortalActions.Tests
             Assert.Contains("Updated object " + existing + " (Renewed)", log);
             Assert.Contains("Created object " + created.Id + " (Train staff)", log);
             Assert.Contains("Total of 2 rows processed", log);
+
+            log = Run("id;status\r\nA-1;Open\r\n").Log;
+            Assert.Equal("Open", service.Objects[existing].Attributes["status"]);
+            Assert.Contains("Updated object " + existing + " ()", log);
+            Assert.Contains("Total of 1 rows processed", log);
         }
 
         [Fact]
         public void ExcelSheetMatchesHeadersInAnyCaseAndFillsMissingCells()
         {
-            string log = Run("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet'><Worksheet><Table>"
-                + "<Row><Cell><Data>ID</Data></Cell><Cell><Data>Name</Data></Cell><Cell><Data>Status</Data></Cell></Row>"
+            string log = Run("<Workbook xmlns='urn:schemas-microsoft-com:office:spreadsheet' xmlns:ss='urn:schemas-microsoft-com:office:spreadsheet'>"
+                + "<Worksheet><Table><Row><Cell><Data>ID</Data></Cell><Cell><Data>Name</Data></Cell><Cell><Data>Status</Data></Cell>"
+                + "<Cell><Data>Owner</Data></Cell></Row>"
                 + "<Row><Cell><Data>A-1</Data></Cell><Cell><Data>Audit</Data></Cell><Cell><Data>Open</Data></Cell></Row>"
-                + "<Row><Cell><Data>A-2</Data></Cell><Cell><Data>Review</Data></Cell></Row>"
+                + "<Row><Cell><Data>A-2</Data></Cell><Cell><Data>Review</Data></Cell><Cell ss:Index='4'><Data>Bob</Data></Cell></Row>"
                 + "</Table></Worksheet></Workbook>", "dataformat=xml").Log;
 
-            Assert.Equal(new[] { "Audit:A-1:Open", "Review:A-2:" },
-                service.Objects.Values.Select(o => o.Name + ":" + o.Attributes["id"] + ":" + o.Attributes["status"]));
+            Assert.Equal(new[] { "Audit:A-1:Open:", "Review:A-2::Bob" }, service.Objects.Values.Select(o => o.Name + ":"
+                + o.Attributes["id"] + ":" + o.Attributes["status"] + ":" + o.Attributes["owner"]));
             Assert.Contains("Total of 2 rows processed", log);
         }
 
@@ -120,6 +126,11 @@ namespace ImportPortalActions.Tests
             var missingIni = Run(sheet, "qprconfigurationfilelocation=" + Path.Combine(folder, "missing.ini"));
             Assert.Equal(1, missingIni.ExitCode);
             Assert.Contains("Error in reading SELVANO_Servers.ini file.", missingIni.Output);
+
+            File.WriteAllText(Path.Combine(folder, "last.ini"), "[Servers]\r\nfolder=" + folder);
+            var folderLastLine = Run(sheet, "qprconfigurationfilelocation=" + Path.Combine(folder, "last.ini"));
+            Assert.Equal(255, folderLastLine.ExitCode);
+            Assert.Contains("Error message: ", folderLastLine.Output);
         }
 
         private string Action(string id)
