@@ -189,7 +189,7 @@ namespace ImportPortalActions
                     }
                 }
 
-                List<string> identifierAttributes = new List<string>();
+                List<string> attributeNames = new List<string>();
 
                 XmlNodeList workSheetRows = null;
                 string[] rows = null;
@@ -206,10 +206,10 @@ namespace ImportPortalActions
                         throw new Exception("The Excel sheet has no rows.");
                     }
 
-                    List<string> identifierRowColumns = rowCellValues(workSheetRows[0]);
-                    for (int i = 0; i < identifierRowColumns.Count; i++)
+                    List<string> headerRowColumns = rowCellValues(workSheetRows[0]);
+                    for (int i = 0; i < headerRowColumns.Count; i++)
                     {
-                        string attributeColumnValue = identifierRowColumns[i];
+                        string attributeColumnValue = headerRowColumns[i];
                         if (attributeColumnValue == "")
                         {
                             break;
@@ -217,7 +217,7 @@ namespace ImportPortalActions
                         // Header names are lowercased so fixed keys like "name", "mimetype" and
                         // "filecontents" match in any case. The identifierattribute setting is not
                         // lowercased, so it must be written in lowercase to find its column.
-                        identifierAttributes.Add(attributeColumnValue.ToLower());
+                        attributeNames.Add(attributeColumnValue.ToLower());
                     }
                 }
                 // CSV file
@@ -242,7 +242,7 @@ namespace ImportPortalActions
                     {
                         break;
                     }
-                    identifierAttributes.Add(attributeColumn.ToLower());
+                    attributeNames.Add(attributeColumn.ToLower());
                   }
                 }
 
@@ -256,7 +256,7 @@ namespace ImportPortalActions
                         // or without Data in the middle of a row reads as "".
                         List<string> valueRowColumns = rowCellValues(workSheetRows[i]);
                         Dictionary<string, string> attributeValues = new Dictionary<string, string>();
-                        for (int j = 0; j < identifierAttributes.Count; j++)
+                        for (int j = 0; j < attributeNames.Count; j++)
                         {
                             string actionAttributeValue = null;
                             // Missing trailing cells become "" so every header key exists.
@@ -270,10 +270,10 @@ namespace ImportPortalActions
                             {
                                 actionAttributeValue = valueRowColumns[j];
                             }
-                            attributeValues.Add(identifierAttributes[j], actionAttributeValue);
+                            attributeValues.Add(attributeNames[j], actionAttributeValue);
 
                         }
-                        saveDataToSELVANO(attributeValues, identifierAttributes, i);
+                        saveDataToSELVANO(attributeValues, attributeNames, i);
                     }
                     logWriter.WriteLine(DateTime.Now.ToString() + " Total of " + (workSheetRows.Count - 1) + " rows processed");
                 }
@@ -284,7 +284,7 @@ namespace ImportPortalActions
                     {
                         Dictionary<string, string> attributeValues = new Dictionary<string, string>();
                         string[] values = rows[i].Split(columnSeparator, StringSplitOptions.None);
-                        for (int j = 0; j < identifierAttributes.Count; j++)
+                        for (int j = 0; j < attributeNames.Count; j++)
                         {
                             // A CSV row shorter than the header leaves the trailing keys out of
                             // the dictionary. A required column such as "name" or the identifier
@@ -294,10 +294,10 @@ namespace ImportPortalActions
                                 // Empty value, no need to send these
                                 break;
                             }
-                            attributeValues.Add(identifierAttributes[j], values[j]);
+                            attributeValues.Add(attributeNames[j], values[j]);
 
                         }
-                        saveDataToSELVANO(attributeValues, identifierAttributes, i);
+                        saveDataToSELVANO(attributeValues, attributeNames, i);
                         rowcount++;
                     }
                     logWriter.WriteLine(DateTime.Now.ToString() + " Total of " + rowcount + " rows processed");
