@@ -101,11 +101,11 @@ namespace ImportPortalActions
                     Console.ReadLine();
                     Environment.Exit(1);
                 }
-                string SELVANOServersIniL = SELVANOServersIni.ToLower();
+                string SELVANOServersIniLowercase = SELVANOServersIni.ToLower();
                 // The search runs on the lowercased copy but the substring is taken from the
                 // original, so the folder value keeps its case. The 9 skips the matched
                 // "\r\nfolder=" (2 + 7 characters).
-                logFolder = SELVANOServersIni.Substring(SELVANOServersIniL.IndexOf("\r\nfolder=") + 9);
+                logFolder = SELVANOServersIni.Substring(SELVANOServersIniLowercase.IndexOf("\r\nfolder=") + 9);
                 // The value runs to the next CRLF, so the folder line must be followed by a line
                 // break. Otherwise IndexOf returns -1 and Substring throws.
                 logFolder = logFolder.Substring(0, logFolder.IndexOf("\r\n"));
@@ -399,10 +399,10 @@ namespace ImportPortalActions
                 binaryData.MimeType = attributeValues["mimetype"];
                 binaryData.FileName = attributeValues["filelogicalname"];
 
-                string actionObject;
+                string actionObjId;
                 // Embedded mode only attaches to actions found by the initial query. It never
                 // creates an action.
-                if (!actionsByIdentifier.TryGetValue(attributeValues[identifierAttribute], out actionObject))
+                if (!actionsByIdentifier.TryGetValue(attributeValues[identifierAttribute], out actionObjId))
                 {
                     throw new Exception(DateTime.Now.ToString() + " Action with " + identifierAttribute + "=" + attributeValues[identifierAttribute] + " not found.");
                 }
@@ -411,7 +411,7 @@ namespace ImportPortalActions
                     // The attachment is created under the action object first, because
                     // SetBinaryData needs the id of the created object.
                     string createdObject = client.CreateObject(sessionId, "PO", "Embedded attachment", attributeValues["filelogicalname"], 
-                        actionObject, null, createObjectOptions);
+                        actionObjId, null, createObjectOptions);
                     client.SetBinaryData(sessionId, createdObject, "embeddeddata", binaryData, "");
                     logWriter.WriteLine(
                         DateTime.Now.ToString() + " Created attachment " + createdObject + " (" + attributeValues["filelogicalname"] + ")"
@@ -444,13 +444,13 @@ namespace ImportPortalActions
               int arrayOffset = (actionObjId == null && attributes.Contains("name")) ? 1 : 0;
               string[][] actionAttributeValues = new string[attributeValues.Count- arrayOffset][];
 
-              int ii = 0;
+              int pairIndex = 0;
 
               for (int i = 0; i < attributeValues.Count; i++)
               {
                 // Stops once the shortened array is full, so skipping "name" cannot write past its
                 // end.
-                if (actionAttributeValues.Length <= ii)
+                if (actionAttributeValues.Length <= pairIndex)
                 {
                   break;
                 }       
@@ -460,14 +460,14 @@ namespace ImportPortalActions
                 {
                   // Updates send every column, including the identifier and "name", as
                   // attribute/value pairs.
-                  actionAttributeValues[ii] = new string[2] { attributes[i], attributeValues[attributes[i]] };
-                  ii++;
+                  actionAttributeValues[pairIndex] = new string[2] { attributes[i], attributeValues[attributes[i]] };
+                  pairIndex++;
                 }
                 // Create new, name attribute reserved for name of the action
                 else if (actionObjId == null && attributes[i] != "name")
                 {
-                  actionAttributeValues[ii] = new string[2] { attributes[i], attributeValues[attributes[i]] };
-                  ii++;
+                  actionAttributeValues[pairIndex] = new string[2] { attributes[i], attributeValues[attributes[i]] };
+                  pairIndex++;
                 }
               }
               if (actionObjId != null)
