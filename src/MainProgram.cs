@@ -117,7 +117,7 @@ namespace ImportPortalActions
                 }
                 try
                 {
-                    logWriter = new System.IO.StreamWriter(logFolder + "/ImportPortalActionsApplication.txt", true);
+                    logWriter = new StreamWriter(logFolder + "/ImportPortalActionsApplication.txt", true);
                 }
                 catch (Exception)
                 {
@@ -172,12 +172,10 @@ namespace ImportPortalActions
                 string typenamecondition = actiontype == null || actiontype == "" ? "" : "typename=\"" + actiontype + "\"";
 
                 ResultSet currentActions = client.QueryObjects(sessionId, "[PO].actions", typenamecondition, "", identifierAttribute, "");
-                int rowNumber = 0;
                 if (currentActions != null && currentActions.TotalResultsReturned > 0)
                 {
-                    foreach (GenericElement genericResult in currentActions.ChildElements)
+                    foreach (ResultObject result in currentActions.ChildElements)
                     {
-                        ResultObject result = (ResultObject)genericResult;
                         if (result.ChildElements != null && result.ChildElements.Length > 0)
                         {
                             // The first child is the single attribute requested in QueryObjects.
@@ -185,7 +183,6 @@ namespace ImportPortalActions
                             // run before any row is processed.
                             actionsByIdentifier.Add(((ValueElement)result.ChildElements[0]).Value, result.Id);
                         }
-                        rowNumber++;
                     }
                 }
 
